@@ -55,7 +55,8 @@ namespace WfDesigner.SharedObject.Example
 			Console.WriteLine("{0} in the property grid:", component.GetType().Name);
 			foreach (PropertyDescriptor prop in TypeDescriptor.GetProperties(component))
 			{
-				string value = prop.GetValue(component) is Node node ? node.Id : Convert.ToString(prop.GetValue(component));
+				object value = prop.GetValue(component);
+				value = value is Node node ? node.Id : value;
 				Console.WriteLine("  {0,-6} {1,-16} {2,-20} {3}", prop.Category, prop.Name, value, prop.IsReadOnly ? "read-only" : "editable");
 			}
 		}
