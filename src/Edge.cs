@@ -71,11 +71,11 @@ namespace WfDesigner.SharedObject
 			this.pathValue = 0;
 		}
 
-		public Edge(Node upper, Node lower, int v)
+		public Edge(Node upper, Node lower, int pathValue)
 		{
 			this.upper = upper;
 			this.lower = lower;
-			this.pathValue = v;
+			this.pathValue = pathValue;
 		}
 	}
 }
