@@ -16,10 +16,10 @@ namespace WfDesigner.SharedObject
 		/// <summary>
 		/// 基于DataRow构造一个WfEntry
 		/// </summary>
-		/// <param name="d">得出WfEntry所依据的DataRow</param>
-		public WfEntry(DataRow d)
+		/// <param name="row">得出WfEntry所依据的DataRow</param>
+		public WfEntry(DataRow row)
 		{
-			data = d;
+			data = row;
 		}
 		/// <summary>
 		/// 工作流的唯一编号，由开发者指定
